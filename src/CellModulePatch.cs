@@ -21,7 +21,7 @@ public class CellModulePatch
     static void Prefix(CellModule __instance, ref PhotonMessageInfo info)
     {
         logger?.LogInfo("OnPhotonInstantiate Prefix called");
-        Dictionary<int, object> dictionaryData = InstantiationDataParser.ParseInstantiationData((object[])info.photonView.InstantiationData);
+        Dictionary<int, object> dictionaryData = InstantiationDataParser.ParseInstantiationData(info.photonView.InstantiationData);
         logger?.LogInfo("Fetched DictionaryData.");
         // Without key 9 the data is left untouched.
         if (dictionaryData.ContainsKey(9)) // 9 is DeconstructionKey.
